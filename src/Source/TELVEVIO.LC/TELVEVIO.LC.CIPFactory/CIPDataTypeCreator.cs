@@ -1,0 +1,66 @@
+using System;
+using System.Xml.Linq;
+using TELVEVIO.LC.Base;
+using TELVEVIO.LC.Device.Configurations;
+using TELVEVIO.LC.Device.Configurations.CIPDef;
+using TELVEVIO.LC.Device.Interfaces.CIPDef;
+
+namespace TELVEVIO.LC.CIPFactory
+{
+    public abstract class CIPDataTypeCreator : CIPElementCreator
+    {
+        #region Methods
+        public override void Initialize()
+        {
+            base.Initialize();
+
+            ParsersDictionary.Add("DefaultValue", new Action<XElement, string, ICIPElement>(ParseDefaultValue));
+        }
+
+        protected sealed override ICIPElement CreateDataType(XElement element, ICIPBase parent, object[] args = null)
+        {
+            if (element == null)
+            {
+                throw new ArgumentNullException("element");
+            }
+
+            var dataType = element.Attribute("DataType").Value;
+           
+            var digital = CreateDataTypeInternal(element, parent, args);
+            digital.TypeName = dataType;
+
+            var cfgObject = Helper.GetRootParent(digital);
+            if (cfgObject != null)
+            {
+                cfgObject.AddToCIPDataTypeMap(digital);
+            }
+
+            return digital;
+        }
+
+        protected abstract ICIPDataType CreateDataTypeInternal(XElement element, ICIPBase parent, object[] args = null);
+
+        protected virtual void ParseDefaultValue(XElement element, string value, ICIPElement cipElement)
+        {
+            var dt = cipElement as ICIPDataType;
+            if (dt == null)
+            {
+                throw new NullReferenceException();
+            }
+
+            try
+            {
+                var val = ConvertUtil.ToObject(value, dt.ValueType);
+                value = val.ToString();
+            }
+            catch
+            {
+                var msg = string.Format("Invalid default value defined in xml for data type: {0}", dt.FullName);
+                throw new LcException(ToString(), msg);
+            }
+            dt.DefaultValue = value;
+            dt.Value = value;
+        }
+        #endregion
+    }
+}
