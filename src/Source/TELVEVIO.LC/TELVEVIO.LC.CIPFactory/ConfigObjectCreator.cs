@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using TELVEVIO.LC.Base;
 using TELVEVIO.LC.Device.Interfaces.CIPDef;
 using TELVEVIO.LC.Enums;
-using TELVEVIO.LC.Interfaces;
 
 namespace TELVEVIO.LC.CIPFactory
 {
