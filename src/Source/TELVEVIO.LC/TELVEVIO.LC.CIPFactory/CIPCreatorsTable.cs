@@ -25,9 +25,9 @@ namespace TELVEVIO.LC.CIPFactory
                     str2Creator.Initialize();
                     var strICreator = new CIPStringICreator();
                     strICreator.Initialize();
-                    var arrayCreator = new CIPArraryCreator();
+                    var arrayCreator = new CIPArrayCreator();
                     arrayCreator.Initialize();
-                    var dynArrayCreator = new CIPDynamicArraryCreator();
+                    var dynArrayCreator = new CIPDynamicArrayCreator();
                     dynArrayCreator.Initialize();
                     var interpreterCreator = new CIPBitwiseInterpreterCreator();
                     interpreterCreator.Initialize();

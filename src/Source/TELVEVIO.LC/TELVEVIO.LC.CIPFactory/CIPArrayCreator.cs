@@ -5,7 +5,7 @@ using TELVEVIO.LC.Device.Interfaces.CIPDef;
 
 namespace TELVEVIO.LC.CIPFactory
 {
-    public class CIPArraryCreator : CIPCompositeDataTypeCreator
+    public class CIPArrayCreator : CIPCompositeDataTypeCreator
     {
         #region Methods
         protected override ICIPElement CreateDataType(XElement element, ICIPBase parent, object[] args = null)
