@@ -15,11 +15,11 @@ namespace TELVEVIO.LC.CIPFactory
         public const string DWord = "DWORD";
         public const string LWord = "LWORD";
         public const string UdInt = "UDINT";
-        public const string LdInt = "ULINT";
+        public const string ULInt = "ULINT";
         #endregion
 
         #region Fields
-        private static Dictionary<string, Type> _cipDataTypsDic;
+        private static Dictionary<string, Type> _cipDataTypesDic;
         #endregion
 
         #region Properties
@@ -27,14 +27,14 @@ namespace TELVEVIO.LC.CIPFactory
         {
             get
             {
-                return _cipDataTypsDic ?? (_cipDataTypsDic = new Dictionary<string, Type>
+                return _cipDataTypesDic ?? (_cipDataTypesDic = new Dictionary<string, Type>
                 {
                     {Byte, typeof(byte)},
                     {UsInt, typeof(byte)},
                     {UInt, typeof(UInt16)},
                     {Int16, typeof(Int16)},
                     {UdInt, typeof(UInt32)},
-                    {LdInt, typeof(UInt64)},
+                    {ULInt, typeof(UInt64)},
                     {Word, typeof(Int16)},
                     {DWord, typeof(Int32)},
                     {LWord, typeof(Int64)}
