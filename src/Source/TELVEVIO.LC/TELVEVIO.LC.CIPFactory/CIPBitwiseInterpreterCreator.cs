@@ -42,16 +42,15 @@ namespace TELVEVIO.LC.CIPFactory
             var cfgObject = Helper.GetRootParent(cipElement);
             foreach (var sectionEle in compositeXe.Elements("Section"))
             {
-                int star;
-                ConvertUtil.StringToNumber(sectionEle.Attribute("Start").Value, out star);
+                int start;
+                ConvertUtil.StringToNumber(sectionEle.Attribute("Start").Value, out start);
                 int end;
                 ConvertUtil.StringToNumber(sectionEle.Attribute("End").Value, out end);
 
-                CIPBitsSection sectionEleSection = new CIPBitsSection(cipBit, star, end);
-                sectionEleSection.Name = sectionEle.Attribute("Name").Value;
-                sectionEleSection.ValueType = cipBit.ValueType;
+                var section = new CIPBitsSection(cipBit, start, end);
+                section.Name = sectionEle.Attribute("Name").Value;
+                section.ValueType = cipBit.ValueType;
 
-                CIPBitsSection section = sectionEleSection;
                 cipBit.AddElement(index++, section);
 
                 if (cfgObject != null)
