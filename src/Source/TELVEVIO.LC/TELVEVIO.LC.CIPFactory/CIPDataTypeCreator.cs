@@ -26,16 +26,16 @@ namespace TELVEVIO.LC.CIPFactory
 
             var dataType = element.Attribute("DataType").Value;
            
-            var digital = CreateDataTypeInternal(element, parent, args);
-            digital.TypeName = dataType;
+            var cipDataType = CreateDataTypeInternal(element, parent, args);
+            cipDataType.TypeName = dataType;
 
-            var cfgObject = Helper.GetRootParent(digital);
+            var cfgObject = Helper.GetRootParent(cipDataType);
             if (cfgObject != null)
             {
-                cfgObject.AddToCIPDataTypeMap(digital);
+                cfgObject.AddToCIPDataTypeMap(cipDataType);
             }
 
-            return digital;
+            return cipDataType;
         }
 
         protected abstract ICIPDataType CreateDataTypeInternal(XElement element, ICIPBase parent, object[] args = null);

@@ -61,11 +61,11 @@ namespace TELVEVIO.LC.CIPFactory
         private uint GetDataSizeValue(string attributeName,XElement dataContentAttr)
         {
             uint val=0;
-            var minSizeAttr = dataContentAttr.Attribute(attributeName);
-            if (minSizeAttr != null)
+            var sizeAttr = dataContentAttr.Attribute(attributeName);
+            if (sizeAttr != null)
             {
-                var minSizeStr = minSizeAttr.Value;
-                ConvertUtil.StringToNumber(minSizeStr, out val);
+                var sizeStr = sizeAttr.Value;
+                ConvertUtil.StringToNumber(sizeStr, out val);
             }
 
             return val;

@@ -34,13 +34,13 @@ namespace TELVEVIO.LC.CIPFactory
 
         private void ParseSupportedService(XContainer objectElement, IConfigObject cipObject)
         {
-            var _services = objectElement.Element(CIP.SupportedServices);
-            if (_services == null)
+            var services = objectElement.Element(CIP.SupportedServices);
+            if (services == null)
             {
                 return;
             }
 
-            foreach (var serviceElement in _services.Elements(CIP.CIPService))
+            foreach (var serviceElement in services.Elements(CIP.CIPService))
             {
                 var code = serviceElement.Attribute(CIP.ServiceCode);
 
@@ -48,9 +48,9 @@ namespace TELVEVIO.LC.CIPFactory
                 {
                     var value = code.Value;
 
-                    ushort tmpValue;
-                    ConvertUtil.StringToNumber(value, out tmpValue);
-                    cipObject.AddServiceCode(tmpValue);
+                    ushort serviceCode;
+                    ConvertUtil.StringToNumber(value, out serviceCode);
+                    cipObject.AddServiceCode(serviceCode);
                 }
             }
         }

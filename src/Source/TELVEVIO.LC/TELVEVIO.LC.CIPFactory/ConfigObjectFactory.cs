@@ -97,9 +97,9 @@ namespace TELVEVIO.LC.CIPFactory
             }
 
             var value = classCode.Value;
-            ushort tmpValue;
-            ConvertUtil.StringToNumber(value, out tmpValue);
-            if (tmpValue == CIPFileClassCode)
+            ushort classCodeValue;
+            ConvertUtil.StringToNumber(value, out classCodeValue);
+            if (classCodeValue == CIPFileClassCode)
             {
                 return FileCreator.CreateInstance(objElement);
             }
