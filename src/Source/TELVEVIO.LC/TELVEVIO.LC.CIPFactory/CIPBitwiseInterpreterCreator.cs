@@ -14,7 +14,7 @@ namespace TELVEVIO.LC.CIPFactory
         {
             base.Initialize();
 
-            ParsersDictionary.Add("DefaultValue", new Action<XElement, string, ICIPElement>(ParseDefaultValue));
+            ParsersDictionary.Add("DefaultValue", ParseDefaultValue);
         }
 
         protected override ICIPElement CreateDataType(XElement element, ICIPBase parent, object[] args = null)

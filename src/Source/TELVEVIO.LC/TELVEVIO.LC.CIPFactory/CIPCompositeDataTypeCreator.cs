@@ -1,4 +1,3 @@
-using System;
 using System.Xml.Linq;
 using TELVEVIO.LC.Base;
 using TELVEVIO.LC.Device.Interfaces.CIPDef;
@@ -11,7 +10,7 @@ namespace TELVEVIO.LC.CIPFactory
         public override void Initialize()
         {
             base.Initialize();
-            ParsersDictionary.Add("DataType", new Action<XElement, string,ICIPElement>(ParseDataType));
+            ParsersDictionary.Add("DataType", ParseDataType);
         }
 
         protected abstract void ParseDataType(XElement element, string value, ICIPElement cipElement);

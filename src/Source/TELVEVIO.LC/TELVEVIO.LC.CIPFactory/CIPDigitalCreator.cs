@@ -14,8 +14,8 @@ namespace TELVEVIO.LC.CIPFactory
         public override void Initialize()
         {
             base.Initialize();
-            ParsersDictionary.Add("Min", new Action<XElement, string, ICIPElement>(ParseMin));
-            ParsersDictionary.Add("Max", new Action<XElement, string, ICIPElement>(ParseMax));
+            ParsersDictionary.Add("Min", ParseMin);
+            ParsersDictionary.Add("Max", ParseMax);
         }
 
         protected override ICIPDataType CreateDataTypeInternal(XElement element, ICIPBase parent, object[] args = null)

@@ -30,7 +30,7 @@ namespace TELVEVIO.LC.CIPFactory
         #region Methods
         public virtual void Initialize()
         {
-            ParsersDictionary.Add("Name", new Action<XElement, string, ICIPElement>(ParseName));
+            ParsersDictionary.Add("Name", ParseName);
         }
 
         protected abstract ICIPElement CreateDataType(XElement element, ICIPBase parent, object[] args = null);

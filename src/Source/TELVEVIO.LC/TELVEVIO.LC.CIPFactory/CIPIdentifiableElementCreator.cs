@@ -1,4 +1,3 @@
-using System;
 using System.Xml.Linq;
 using TELVEVIO.LC.Base;
 using TELVEVIO.LC.Device.Configurations.CIPDef;
@@ -12,9 +11,9 @@ namespace TELVEVIO.LC.CIPFactory
         public override void Initialize()
         {
             base.Initialize();
-            ParsersDictionary.Add("AccessRule", new Action<XElement, string, ICIPElement>(ParseAccessRule));
-            ParsersDictionary.Add("DataType", new Action<XElement, string, ICIPElement>(ParseDataType));
-            ParsersDictionary.Add("ID", new Action<XElement, string, ICIPElement>(ParseId));
+            ParsersDictionary.Add("AccessRule", ParseAccessRule);
+            ParsersDictionary.Add("DataType", ParseDataType);
+            ParsersDictionary.Add("ID", ParseId);
         }
 
         protected virtual void ParseAccessRule(XElement element, string value, ICIPElement cipElement)
